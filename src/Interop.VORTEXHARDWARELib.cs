@@ -35,6 +35,12 @@ namespace VORTEXHARDWARELib {
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Limit);
     }
     
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("1F5AB8E0-ED4F-4F0C-A724-CB6B234D1CB2")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(HardwareConfigClass))]
+    public interface HardwareConfig : IHardwareConfig, IAutoAlignEvents_Event {
+    }
+    
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.GuidAttribute("967D066D-6E5E-4266-90FE-C291EFA1E93B")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -197,6 +203,14 @@ namespace VORTEXHARDWARELib {
                         [System.Runtime.InteropServices.In] uint cbSize, 
                         out uint pcbBuffer, 
                         [System.Runtime.InteropServices.In] uint Timeout);
+        
+        public virtual extern event VORTEXHARDWARELib.IAutoAlignEvents_AutoAlignOptimizeEventEventHandler AutoAlignOptimizeEvent;
+        
+        public virtual extern event VORTEXHARDWARELib.IAutoAlignEvents_AutoAlignIREventEventHandler AutoAlignIREvent;
+        
+        public virtual extern event VORTEXHARDWARELib.IAutoAlignEvents_AutoAlignLaserSignalEventEventHandler AutoAlignLaserSignalEvent;
+        
+        public virtual extern event VORTEXHARDWARELib.IAutoAlignEvents_AutoAlignCourseEventEventHandler AutoAlignCourseEvent;
     }
     
     /// <summary>
@@ -253,6 +267,19 @@ namespace VORTEXHARDWARELib {
     public delegate void IAutoAlignEvents_AutoAlignCourseEventEventHandler(
                     [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Index, 
                     [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Limit);
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(IAutoAlignEvents), typeof(IAutoAlignEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface IAutoAlignEvents_Event {
+        
+        event IAutoAlignEvents_AutoAlignOptimizeEventEventHandler AutoAlignOptimizeEvent;
+        
+        event IAutoAlignEvents_AutoAlignIREventEventHandler AutoAlignIREvent;
+        
+        event IAutoAlignEvents_AutoAlignLaserSignalEventEventHandler AutoAlignLaserSignalEvent;
+        
+        event IAutoAlignEvents_AutoAlignCourseEventEventHandler AutoAlignCourseEvent;
+    }
     
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -571,11 +598,73 @@ namespace VORTEXHARDWARELib {
         }
         
         public void Dispose() {
-            // Dispose runs Finalize through reflection on object, which the provider does not
-            // override here, then suppresses finalization; the live connection point and helpers
-            // are not released by this call.
+            // Dispose runs the provider's Finalize through reflection, which unadvises every sink
+            // helper and releases the connection point, then suppresses finalization.
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    internal sealed partial class IAutoAlignEvents_EventProvider {
+        
+        event IAutoAlignEvents_AutoAlignOptimizeEventEventHandler IAutoAlignEvents_Event.AutoAlignOptimizeEvent {
+            add {
+                this.add_AutoAlignOptimizeEvent(value);
+            }
+            remove {
+                this.remove_AutoAlignOptimizeEvent(value);
+            }
+        }
+        
+        event IAutoAlignEvents_AutoAlignIREventEventHandler IAutoAlignEvents_Event.AutoAlignIREvent {
+            add {
+                this.add_AutoAlignIREvent(value);
+            }
+            remove {
+                this.remove_AutoAlignIREvent(value);
+            }
+        }
+        
+        event IAutoAlignEvents_AutoAlignLaserSignalEventEventHandler IAutoAlignEvents_Event.AutoAlignLaserSignalEvent {
+            add {
+                this.add_AutoAlignLaserSignalEvent(value);
+            }
+            remove {
+                this.remove_AutoAlignLaserSignalEvent(value);
+            }
+        }
+        
+        event IAutoAlignEvents_AutoAlignCourseEventEventHandler IAutoAlignEvents_Event.AutoAlignCourseEvent {
+            add {
+                this.add_AutoAlignCourseEvent(value);
+            }
+            remove {
+                this.remove_AutoAlignCourseEvent(value);
+            }
+        }
+        
+        ~IAutoAlignEvents_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int cnt = this.m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if ((0 < cnt)) {
+                        do {
+                            IAutoAlignEvents_SinkHelper helper = ((IAutoAlignEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < cnt));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
         }
     }
     
