@@ -34,7 +34,6 @@ namespace VORTEXHARDWARELib
 		readonly uint[] gains = { 8, 8, 8 };
 		readonly uint[] flashGains = { 8, 8, 8 };
 		readonly uint[] timeMeters = new uint[(int)TIME_METER_ID.eVHMaxTimeMeterType];
-		readonly string alignFolder = Path.GetTempPath();
 		IAutoAlignEvents_Event provider;
 		int lastCookie;
 		uint lastUniqueId;
@@ -162,7 +161,7 @@ namespace VORTEXHARDWARELib
 
 		public void GetFileAndPath(FILE_ID FileId, out string pFilePath, out string pFileName)
 		{
-			pFilePath = alignFolder;
+			pFilePath = Path.GetTempPath();
 			pFileName = "VortexAutoAlign.txt";
 		}
 
