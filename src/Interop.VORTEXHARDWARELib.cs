@@ -11,7 +11,7 @@ namespace VORTEXHARDWARELib {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("CA0CA20A-8E5B-49F3-8948-7CFCC98A505B")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutoAlignEvents {
         
         [System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -41,7 +41,7 @@ namespace VORTEXHARDWARELib {
     public interface HardwareConfig : IHardwareConfig, IAutoAlignEvents_Event {
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.GuidAttribute("967D066D-6E5E-4266-90FE-C291EFA1E93B")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("VORTEXHARDWARELib.IAutoAlignEvents\0\0")]

@@ -11,7 +11,7 @@ namespace VORTEXHARDWARELib
 	/// </summary>
 	[ComImport]
 	[Guid("1F5AB8E0-ED4F-4F0C-A724-CB6B234D1CB2")]
-	[TypeLibType(4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IHardwareConfig
 	{
 		/// <summary>
