@@ -345,23 +345,20 @@ namespace VORTEXHARDWARELib {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
             // The byte array is the IAutoAlignEvents interface GUID in System.Guid's byte order,
             // so FindConnectionPoint finds the same source interface declared on
             // HardwareConfigClass; the two must change together.
             System.Guid g = new System.Guid(new byte[] { 10, 162, 12, 202, 91, 142, 243, 73, 137, 72, 124, 252, 201, 138, 80, 91 });
-            // If the component exposes no connection point for this interface, tmp comes back null
-            // and the next Advise call fails, so every add_ method depends on this lookup
-            // succeeding.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            this.m_ConnectionPoint = tmp;
+            // If the component exposes no connection point for this interface, m_ConnectionPoint
+            // comes back null and the next Advise call fails, so every add_ method depends on this
+            // lookup succeeding.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             // The helper list is created only here, so every add_ and remove_ path assumes Init
             // has run since the connection point was last released.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
         public void add_AutoAlignOptimizeEvent(IAutoAlignEvents_AutoAlignOptimizeEventEventHandler h) {
-            int cookie;
             IAutoAlignEvents_SinkHelper helper;
             // The provider locks on itself, so the add and remove paths for all four events run
             // one at a time and share one connection point and one list.
@@ -375,10 +372,9 @@ namespace VORTEXHARDWARELib {
                 // Each handler gets its own sink helper and Advise cookie, so one component event
                 // reaches every subscriber through separate connections.
                 helper = new IAutoAlignEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is saved on the helper because remove_ needs it for Unadvise; a zero
                 // cookie means the helper was never advised.
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AutoAlignOptimizeEventDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -401,7 +397,7 @@ namespace VORTEXHARDWARELib {
                             // always true here because cnt is above zero and nothing has been
                             // removed yet.
                             if (((helper.m_AutoAlignOptimizeEventDelegate != null) 
-                                        && ((helper.m_AutoAlignOptimizeEventDelegate.Equals(h) == true) 
+                                        && ((helper.m_AutoAlignOptimizeEventDelegate.Equals(h)) 
                                         && (this.m_aEventSinkHelpers.Count != 0)))) {
                                 // The helper is removed before Unadvise, so if Unadvise throws,
                                 // the list no longer holds that helper while the component may
@@ -434,7 +430,6 @@ namespace VORTEXHARDWARELib {
         }
         
         public void add_AutoAlignIREvent(IAutoAlignEvents_AutoAlignIREventEventHandler h) {
-            int cookie;
             IAutoAlignEvents_SinkHelper helper;
             System.Threading.Monitor.Enter(this);
             try {
@@ -442,8 +437,7 @@ namespace VORTEXHARDWARELib {
                     this.Init();
                 }
                 helper = new IAutoAlignEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AutoAlignIREventDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -462,7 +456,7 @@ namespace VORTEXHARDWARELib {
                         do {
                             IAutoAlignEvents_SinkHelper helper = ((IAutoAlignEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_AutoAlignIREventDelegate != null) 
-                                        && ((helper.m_AutoAlignIREventDelegate.Equals(h) == true) 
+                                        && ((helper.m_AutoAlignIREventDelegate.Equals(h)) 
                                         && (this.m_aEventSinkHelpers.Count != 0)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -486,7 +480,6 @@ namespace VORTEXHARDWARELib {
         }
         
         public void add_AutoAlignLaserSignalEvent(IAutoAlignEvents_AutoAlignLaserSignalEventEventHandler h) {
-            int cookie;
             IAutoAlignEvents_SinkHelper helper;
             System.Threading.Monitor.Enter(this);
             try {
@@ -494,8 +487,7 @@ namespace VORTEXHARDWARELib {
                     this.Init();
                 }
                 helper = new IAutoAlignEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AutoAlignLaserSignalEventDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -514,7 +506,7 @@ namespace VORTEXHARDWARELib {
                         do {
                             IAutoAlignEvents_SinkHelper helper = ((IAutoAlignEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_AutoAlignLaserSignalEventDelegate != null) 
-                                        && ((helper.m_AutoAlignLaserSignalEventDelegate.Equals(h) == true) 
+                                        && ((helper.m_AutoAlignLaserSignalEventDelegate.Equals(h)) 
                                         && (this.m_aEventSinkHelpers.Count != 0)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -538,7 +530,6 @@ namespace VORTEXHARDWARELib {
         }
         
         public void add_AutoAlignCourseEvent(IAutoAlignEvents_AutoAlignCourseEventEventHandler h) {
-            int cookie;
             IAutoAlignEvents_SinkHelper helper;
             System.Threading.Monitor.Enter(this);
             try {
@@ -546,8 +537,7 @@ namespace VORTEXHARDWARELib {
                     this.Init();
                 }
                 helper = new IAutoAlignEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_AutoAlignCourseEventDelegate = h;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -566,7 +556,7 @@ namespace VORTEXHARDWARELib {
                         do {
                             IAutoAlignEvents_SinkHelper helper = ((IAutoAlignEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                             if (((helper.m_AutoAlignCourseEventDelegate != null) 
-                                        && ((helper.m_AutoAlignCourseEventDelegate.Equals(h) == true) 
+                                        && ((helper.m_AutoAlignCourseEventDelegate.Equals(h)) 
                                         && (this.m_aEventSinkHelpers.Count != 0)))) {
                                 this.m_aEventSinkHelpers.RemoveAt(index);
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
