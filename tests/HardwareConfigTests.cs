@@ -4,8 +4,8 @@ using Xunit;
 
 namespace VORTEXHARDWARELib.Tests
 {
-	// Each job as a caller runs it through HardwareConfig.
-	public class JobTests
+	// Each part of the component, called as a caller calls it: through HardwareConfig.
+	public class HardwareConfigTests
 	{
 		readonly HardwareConfig hardware = new HardwareConfigStandIn();
 
